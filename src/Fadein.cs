@@ -15,7 +15,7 @@ public class Fadein : MonoBehaviour {
 
     }
     void Update() {
-        if (TextState.fadeO2 == 1) {
+        if (text.fadeO2 == 1) {
             fadeout();
         }
     }
@@ -24,7 +24,7 @@ public class Fadein : MonoBehaviour {
             if (currentRemainTime <= 0|| Input.GetKey("right ctrl") || Input.GetKey("left ctrl"))
             {
             // Clear the signal before the object is destroyed.
-            TextState.fadeO2 = 0;
+            text.fadeO2 = 0;
             Destroy(this.gameObject);
                 return;
             }

@@ -10,7 +10,7 @@ public class Fadeout : MonoBehaviour {
         spRenderer = GetComponent<SpriteRenderer>();
     }
     void Update() {
-        if (TextState.fadeO == 1)
+        if (text.fadeO == 1)
         {
             fadeout();
         }
@@ -20,7 +20,7 @@ public class Fadeout : MonoBehaviour {
         // Holding either Ctrl key ends the fade at once.
         if (currentRemainTime <= 0 || Input.GetKey("right ctrl") || Input.GetKey("left ctrl"))
         {
-            TextState.fadeO = 0;
+            text.fadeO = 0;
             Destroy(this.gameObject);
             return;
         }

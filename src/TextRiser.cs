@@ -12,11 +12,11 @@ public class TextRiser : MonoBehaviour {
     void Update() {
 
         //移動用
-        if (TextState.yu == 2)
+        if (text.yu == 2)
         {
         }
 
-        else if (TextState.yu == 1) {
+        else if (text.yu == 1) {
            speed = 100f;
             Rise();
 
@@ -32,7 +32,7 @@ public class TextRiser : MonoBehaviour {
         // After rising 8 units the text jumps back 8 and yu drops to 0, returning to slow speed.
         if (transform.position.y >= poji + 8f) {
             transform.Translate(0f, -8f, 0f);
-            TextState.yu = 0;
+            text.yu = 0;
         }
     }
 }
