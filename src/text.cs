@@ -2423,8 +2423,6 @@ public class text : MonoBehaviour
 			}
         }tiku++;
 
-		// The blocks from here up to the choice depend on the exact tiku count. Editing any of
-		// them changes which step each later block answers to.
 		if(me == tiku)
 		{
 			cg15.SetActive(true);
@@ -2447,7 +2445,7 @@ public class text : MonoBehaviour
 				//0.2秒後にもう一度文章を出す動きをする
 				Invoke("okuri",0.2f);
 			}
-        }
+        }tiku++;
 
 		if(me == tiku)
 		{
