@@ -135,6 +135,7 @@ public class text : MonoBehaviour
 			if (iesu == 1 || noo ==1)
 			{
             	okurinau = 0;
+            	ketudann = 0;
 			}
 		}
 

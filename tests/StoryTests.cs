@@ -39,6 +39,14 @@ public class StoryTests {
         Assert.Equal("「なんだ、夢か……」", Play.Line("main1"));
         Assert.True(Program.Find("text").GetComponents<AudioSource>()[0].isPlaying);
         Assert.DoesNotContain(Engine.objects, o => o.name.StartsWith("kuro"));
+
+        // The same after a choice: the answer does not keep undoing the lock.
+        Play.Choose("no");
+        Play.ClickUntil(() => Play.Line("main1") == "「こっちこそポケモンＧＯやってる奴なんかと");
+        Play.Frames(1, "mouse 0");
+        Play.Frames(1, "mouse 0");
+        Assert.Equal("", Play.Line("main1"));
+        Assert.False(Play.Shown("cg8"));
     }
 
     [Fact]
