@@ -106,6 +106,9 @@ public class text : MonoBehaviour
         //windmodeにしている
         mado = 0;
 
+        //ブラウザで動いているならwebモード
+        web = Application.platform == RuntimePlatform.WebGLPlayer ? 1 : 0;
+
         //オブジェクトを取得
         AudioSource[] audioSources = GetComponents<AudioSource>();
 		// The order of the AudioSource components on this object decides the mapping used here. At

@@ -184,6 +184,9 @@ namespace UnityEngine {
 
     // No browser: the link or script is printed.
     public static class Application {
+        // The stand-in runs as a desktop player, never in a browser.
+        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+
         public static void OpenURL(string url) {
             Console.WriteLine("OpenURL: " + url);
         }
@@ -191,6 +194,11 @@ namespace UnityEngine {
         public static void ExternalEval(string script) {
             Console.WriteLine("ExternalEval: " + script);
         }
+    }
+
+    public enum RuntimePlatform {
+        LinuxPlayer,
+        WebGLPlayer
     }
 
     public static class WWW {
