@@ -250,12 +250,12 @@ public class text : MonoBehaviour
             main1.text = "「はっ……！？」";
         }tiku++;
 		
-        // Repeats step 3's text because the lines were cleared on entry. wiat then holds it for
+        // Repeats step 3's text because the lines were cleared on entry. wait then holds it for
         // 1.5 s while fadeO is raised.
         if(me == tiku)
 		{
             main1.text = "「はっ……！？」";
-			wiat();
+			wait();
 			fadeO = 1;
         }tiku++;
 
@@ -3595,11 +3595,11 @@ public class text : MonoBehaviour
 			main1.text = "「はっ……！？」";
         }tiku++;
 		
-        // Same hold as in scene 1: the line is repeated and wiat waits 1.5 s.
+        // Same hold as in scene 1: the line is repeated and wait waits 1.5 s.
         if(me == tiku)
 		{
             main1.text = "「はっ……！？」";
-			wiat();
+			wait();
 			fadeO = 1;
         }tiku++;
 
@@ -3876,7 +3876,7 @@ public class text : MonoBehaviour
     }
 
     //1.5秒後にもう一度文章出す動きをする
-    void wiat()
+    void wait()
 	{
 		//もしctrlキー押しっぱのままでしたら
 		if (Input.GetKey ("right ctrl") || Input.GetKey ("left ctrl"))
