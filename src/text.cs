@@ -121,10 +121,10 @@ public class text : MonoBehaviour
 		oto4 = audioSources[3];
 
         //黒幕にする
-        GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
+        GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
 		// Every Resources.Load + Instantiate pair here and below spawns a new instance, and this
 		// class never destroys them.
-		Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+		Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 	}
 	
 	// Update is called once per frame
@@ -321,8 +321,8 @@ public class text : MonoBehaviour
 			okurinau = 1;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -349,8 +349,8 @@ public class text : MonoBehaviour
 			cg1.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -612,8 +612,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -645,8 +645,8 @@ public class text : MonoBehaviour
 			cg5.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -827,8 +827,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -859,8 +859,8 @@ public class text : MonoBehaviour
 			cg6.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -1146,8 +1146,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -1171,8 +1171,8 @@ public class text : MonoBehaviour
 			cg7.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -1302,8 +1302,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -1332,8 +1332,8 @@ public class text : MonoBehaviour
 			cg8.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -1571,8 +1571,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -1600,8 +1600,8 @@ public class text : MonoBehaviour
             cg11.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -1982,8 +1982,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2007,8 +2007,8 @@ public class text : MonoBehaviour
 			cg7.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -2134,8 +2134,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2162,8 +2162,8 @@ public class text : MonoBehaviour
 			cg12.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -2404,8 +2404,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2432,8 +2432,8 @@ public class text : MonoBehaviour
 			cg15.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -2542,8 +2542,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2570,8 +2570,8 @@ public class text : MonoBehaviour
 			cg15.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -2801,8 +2801,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2826,8 +2826,8 @@ public class text : MonoBehaviour
 			cg7.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -2953,8 +2953,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -2981,8 +2981,8 @@ public class text : MonoBehaviour
 			cg16.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -3340,8 +3340,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -3365,8 +3365,8 @@ public class text : MonoBehaviour
 			cg7.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -3491,8 +3491,8 @@ public class text : MonoBehaviour
 			neemu.text = string.Empty;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -3520,8 +3520,8 @@ public class text : MonoBehaviour
 			cg18.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
@@ -3665,8 +3665,8 @@ public class text : MonoBehaviour
 			okurinau = 1;
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroI");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroI");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//画像を移動しない
 			yu = 2;
@@ -3691,8 +3691,8 @@ public class text : MonoBehaviour
 			cg20.SetActive(true);
 			
 			//黒幕
-			GameObject hogeObj = (GameObject)Resources.Load("Prefabs/kuroO");
-			Instantiate(hogeObj, new Vector3(0, 0, 0), Quaternion.identity);
+			GameObject kuroObj = (GameObject)Resources.Load("Prefabs/kuroO");
+			Instantiate(kuroObj, new Vector3(0, 0, 0), Quaternion.identity);
 
 			//次に画像にしますよキーを全部使えなくする
 			okurinau = 1;
