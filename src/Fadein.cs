@@ -16,10 +16,10 @@ public class Fadein : MonoBehaviour {
     }
     void Update() {
         if (text.fadeO2 == 1) {
-            fadeout();
+            fadein();
         }
     }
-    void fadeout() {
+    void fadein() {
          currentRemainTime -= Time.deltaTime;
             if (currentRemainTime <= 0|| Input.GetKey("right ctrl") || Input.GetKey("left ctrl"))
             {
